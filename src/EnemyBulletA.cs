@@ -1,0 +1,16 @@
+namespace HH{
+	class EnemyBulletA : Enemy{
+		/// <summary>
+		/// Loads the Enemy sound first, then replaces it below. It starts at the shooter's center
+		/// and falls 7 per frame.
+		/// </summary>
+		public EnemyBulletA(CBasic c){
+			position.x = c.position.x; position.y = c.position.y;
+			graphicsHandle = DxLibDLL.DX.LoadGraph("bulletY.png");
+			destroySoundHandle = DxLibDLL.DX.LoadSoundMem("EnemyBulletDestroySound_bosu18_b.wav");
+			velocity.x = 0; velocity.y = 7;
+			speed = 7;
+			kind = CBasic.CType.EnemyBullet;
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using System.Collections;
+namespace HH{
+	class Game{
+		public Player p1;
+		public void update(){
+			timer ++;
+		}
+		public int timer = 0;
+		public ArrayList enemyList = new ArrayList();
+		public ArrayList playerList = new ArrayList();
+		/// <summary>
+		/// Player shots go into these lists instead of straight into the live lists.
+		/// </summary>
+		public ArrayList newEnemyList = new ArrayList(); //次回にaddされる
+		public ArrayList newPlayerList = new ArrayList();
+		public GameTable table = new GameTable();
+	}
+}
