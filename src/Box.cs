@@ -1,0 +1,9 @@
+namespace HH{
+	class Box{
+		public Vector topLeft, bottomRight;
+		public Box(Vector topLeft, Vector bottomRight){
+			this.topLeft = topLeft;
+			this.bottomRight = bottomRight;
+		}
+	}
+}

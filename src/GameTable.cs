@@ -1,0 +1,4 @@
+namespace HH{
+	class GameTable{
+	}
+}
