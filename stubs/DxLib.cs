@@ -1,7 +1,7 @@
 // Stand-in for DxLibDLL.DX, the DX Library's .NET wrapper: a Windows-only native renderer, input
 // device and sound device that no registry serves. It is not the library: it draws, plays and
 // reads no device. It hands out handles for files that exist, writes a line to standard output
-// for each drawing and frame, and takes the pad's state from standard input, a line a frame
+// for each drawing, sound and frame, and takes the pad's state from standard input, a line a frame
 // (words UP, DOWN, LEFT, RIGHT, 1). Written from this game's calls alone.
 using System;
 using System.Collections.Generic;
@@ -10,6 +10,7 @@ namespace DxLibDLL{
 	public static class DX{
 		public const int DX_INPUT_KEY_PAD1 = 1;
 		public const int PAD_INPUT_UP = 1, PAD_INPUT_DOWN = 2, PAD_INPUT_LEFT = 4, PAD_INPUT_RIGHT = 8, PAD_INPUT_1 = 16;
+		public const int DX_PLAYTYPE_BACK = 1;
 		static List<string> files = new List<string>(); //handle n names files[n-1]
 		static int pad;
 		static int load(string file){
@@ -59,6 +60,11 @@ namespace DxLibDLL{
 		}
 		public static int ScreenFlip(){
 			Console.WriteLine("flip");
+			return 0;
+		}
+		public static int PlaySoundMem(int handle, int playType){
+			if(file(handle) == null)return -1;
+			Console.WriteLine("sound " + file(handle));
 			return 0;
 		}
 		public static int GetJoypadInputState(int inputType){

@@ -93,4 +93,49 @@ public class FrameTests : IDisposable{
 		frame("");
 		Assert.Equal(57, shot.position.y);
 	}
+
+	[Fact]
+	public void firingUnderTheEnemiesBringsOneDownUntilTheShipIsHit(){
+		string[] lines = start(Enumerable.Repeat("LEFT", 60).Concat(Enumerable.Repeat("1", 150)));
+		int last = Array.FindLastIndex(lines, l => l.StartsWith("draw EnemyCGGS.png"));
+		int flip = Array.IndexOf(lines, "flip", last);
+		Assert.Contains("sound EnemyDestroySound_bom34.wav", lines.Skip(flip + 1).TakeWhile(l => l != "flip"));
+		Assert.Contains("sound PlayerBulletDestroy_bosu18_a.wav", lines);
+		Assert.False(Program.game.p1.isAlive);
+		Assert.True(lines.Count(l => l == "flip") < 210);
+	}
+
+	[Fact]
+	public void aShotWearsAnEnemyDownOnlyWhereTheirBoxesOverlap(){
+		Enemy enemy = new Enemy();
+		enemy.position = new Vector(100, 100);
+		enemy.life = 5;
+		PlayerBulletA shot = new PlayerBulletA(enemy), beside = new PlayerBulletA(enemy);
+		shot.position.y = beside.position.y = 120;
+		beside.position.x = 120;
+		Program.game.enemyList.Add(enemy);
+		Program.game.playerList.AddRange(new[]{shot, beside});
+		frame("");
+		Assert.Equal(5u, enemy.life);
+		Assert.Equal(2, Program.game.playerList.Count);
+		frame("");
+		Assert.Equal(4u, enemy.life);
+		Assert.True(enemy.isAlive);
+		Assert.Equal(new object[]{beside}, Program.game.playerList.ToArray());
+		Assert.Contains("sound PlayerBulletDestroy_bosu18_a.wav", output.ToString());
+	}
+
+	[Fact]
+	public void aPlayerShotPassesAnEnemyShot(){
+		EnemyBulletA enemyShot = new EnemyBulletA(new CBasic());
+		enemyShot.position = new Vector(200, 200);
+		enemyShot.velocity = new Vector(0, 0);
+		PlayerBulletA shot = new PlayerBulletA(enemyShot);
+		shot.position.y = 204;
+		Program.game.enemyList.Add(enemyShot);
+		Program.game.playerList.Add(shot);
+		frame("");
+		Assert.Equal(new object[]{enemyShot}, Program.game.enemyList.ToArray());
+		Assert.Equal(new object[]{shot}, Program.game.playerList.ToArray());
+	}
 }
