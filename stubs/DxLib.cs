@@ -28,8 +28,9 @@ namespace DxLibDLL{
 			return load(file);
 		}
 		public static int DrawGraph(int x, int y, int handle, int transFlag){
-			if(file(handle) == null)return -1;
-			Console.WriteLine("draw " + file(handle) + " " + x + " " + y);
+			string name = file(handle);
+			if(name == null)return -1;
+			Console.WriteLine("draw " + name + " " + x + " " + y);
 			return 0;
 		}
 		public static int DxLib_Init(){
@@ -63,8 +64,9 @@ namespace DxLibDLL{
 			return 0;
 		}
 		public static int PlaySoundMem(int handle, int playType){
-			if(file(handle) == null)return -1;
-			Console.WriteLine("sound " + file(handle));
+			string name = file(handle);
+			if(name == null)return -1;
+			Console.WriteLine("sound " + name);
 			return 0;
 		}
 		public static int GetJoypadInputState(int inputType){
