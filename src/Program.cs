@@ -43,8 +43,8 @@ namespace HH{
 		/// Where the hitboxes of two live objects overlap, each takes the other's life as damage.
 		/// </summary>
 		static void hit(CBasic a, CBasic b){
-			Box p = a.HitBoxABS, q = b.HitBoxABS;
 			if(!a.isAlive || !b.isAlive)return;
+			Box p = a.HitBoxABS, q = b.HitBoxABS;
 			if(p.bottomRight.x < q.topLeft.x || q.bottomRight.x < p.topLeft.x)return;
 			if(p.bottomRight.y < q.topLeft.y || q.bottomRight.y < p.topLeft.y)return;
 			uint damage = a.life;
