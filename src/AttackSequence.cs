@@ -38,14 +38,15 @@ namespace HH
                     string temp = "";
                     while ((line = sr.ReadLine()) != null)
                     {
-                        // Lines beginning with "//" are not taken as a tick; the previous tick
-                        // number stays in temp, so the following line overwrites that tick's
-                        // entry.
-                        if (!(line.StartsWith("//")))
-                            temp = line;
+                        // Lines beginning with "//" are comments and are skipped.
+                        if (line.StartsWith("//"))
+                            continue;
+                        temp = line;
                         // Script lines come in pairs: a tick number, then on the next line a
-                        // Method name.
-                        line2 = sr.ReadLine();
+                        // Method name; comment lines between the two are skipped too.
+                        do
+                            line2 = sr.ReadLine();
+                        while (line2 != null && line2.StartsWith("//"));
 
                         // Duplicate ticks keep the last name read; a non-numeric tick line throws
                         // FormatException here.

@@ -27,6 +27,11 @@ namespace DxLibDLL{
 		public static int LoadSoundMem(string file){
 			return load(file);
 		}
+		public static int DeleteSoundMem(int handle){
+			if(file(handle) == null)return -1;
+			files[handle - 1] = null;
+			return 0;
+		}
 		public static int DrawGraph(int x, int y, int handle, int transFlag){
 			string name = file(handle);
 			if(name == null)return -1;

@@ -34,7 +34,7 @@ public class AttackTests{
 
 	[Fact]
 	public void firesTheNamedVolleyOnItsTickAndLoopsAtEndLoop(){
-		AttackSequence atk = sequence("3\naim\n5\nendLoop\n");
+		AttackSequence atk = sequence("// comment\n3\n// comment\naim\n5\nendLoop\n");
 		int[] counts = new int[8];
 		for(int i = 0; i < counts.Length; i++){
 			atk.action();
