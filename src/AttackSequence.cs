@@ -35,13 +35,11 @@ namespace HH
                     string line;
 
                     string line2 = "";
-                    string temp = "";
                     while ((line = sr.ReadLine()) != null)
                     {
                         // Lines beginning with "//" are comments and are skipped.
                         if (line.StartsWith("//"))
                             continue;
-                        temp = line;
                         // Script lines come in pairs: a tick number, then on the next line a
                         // Method name; comment lines between the two are skipped too.
                         do
@@ -50,7 +48,7 @@ namespace HH
 
                         // Duplicate ticks keep the last name read; a non-numeric tick line throws
                         // FormatException here.
-                        list[int.Parse(temp)] = line2;
+                        list[int.Parse(line)] = line2;
 
                     }
                 }
