@@ -9,7 +9,7 @@ namespace HH{
 		public ArrayList enemyList = new ArrayList();
 		public ArrayList playerList = new ArrayList();
 		/// <summary>
-		/// Player shots go into these lists instead of straight into the live lists.
+		/// Shots made during a frame wait in these lists and join the live lists at its end.
 		/// </summary>
 		public ArrayList newEnemyList = new ArrayList(); //次回にaddされる
 		public ArrayList newPlayerList = new ArrayList();
